@@ -341,18 +341,18 @@ namespace TelroVo.Toolbox.ExportToolbox
 
             Cursor.Current = Cursors.WaitCursor;
 
-            cls.DtbDatabase = txtSqlDatenbank.Text;
+            cls.Dbo = txtSqlDatenbank.Text;
             cls.Server = txtSqlServer.Text;
             cls.User = txtSqlUser.Text;
             cls.Password = txtSqlPassword.Text;
 
-            cls.SqlServerConnect();
+            cls.Connect_To_SqlDatabase();
 
             try
             {
-                if (cls.Connection.State == System.Data.ConnectionState.Open)
+                if (cls.Conn.State == System.Data.ConnectionState.Open)
                 {
-                    sqlConnection = sqlConnection;
+                    sqlConnection = cls.Conn;
                     btnSqlConnect.BackColor = System.Drawing.Color.LightGreen;
                     btnSqlConnect.Text = "Verbindung erfolgreich !";
                 }
@@ -375,12 +375,12 @@ namespace TelroVo.Toolbox.ExportToolbox
 
             Cursor.Current = Cursors.WaitCursor;
 
-            cls.DtbDatabase = txtSqlDatenbank.Text;
+            cls.Dbo = txtSqlDatenbank.Text;
             cls.Server = txtSqlServer.Text;
             cls.User = txtSqlUser.Text;
             cls.Password = txtSqlPassword.Text;
 
-            cls.DatenbankAnlegen();
+            cls.Create_Database();
             Cursor.Current = Cursors.Default;
         }
 

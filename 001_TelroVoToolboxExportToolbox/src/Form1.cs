@@ -12,7 +12,7 @@ namespace TelroVo.Toolbox.ExportToolbox
     public partial class Form1 : Form
     {
         readonly Steuerung steuerung = new Steuerung();
-        readonly Faktoren faktoren = new Faktoren();
+        Faktoren faktoren = new Faktoren();
         readonly Parameter parameter = new Parameter();
         readonly Standard standard = new Standard();
         /// <summary>

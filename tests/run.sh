@@ -1,0 +1,29 @@
+#!/usr/bin/env bash
+# Builds everything and runs all tests under Mono: bash tests/run.sh
+set -euo pipefail
+cd "$(dirname "$0")/.."
+
+[ -f stubs/setup.sh ] && bash stubs/setup.sh
+dotnet build Toolbox.slnx -c Release -nologo -v q
+runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+
+# Forms need a display; the settings files go to a fresh Documents folder (Mono: $HOME).
+if [ -z "${DISPLAY:-}" ]; then
+    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    trap 'kill $!' EXIT
+    export DISPLAY=:99
+    sleep 1
+fi
+export HOME="$(mktemp -d)" MONO_IOMAP=all
+
+status=0 passed=0 failed=0
+out="$(mktemp)"
+for dll in tests/*/bin/Release/*.Tests.dll; do
+    mono "$runner" "$dll" -noshadow -parallel none | tee "$out" || status=1
+    total=$(sed -n 's/.*Total: \([0-9]*\), Errors: \([0-9]*\), Failed: \([0-9]*\).*/\1 \2 \3/p' "$out")
+    [ -n "$total" ] || { status=1; continue; }
+    set -- $total
+    passed=$((passed + $1 - $2 - $3)) failed=$((failed + $2 + $3))
+done
+echo "$passed passed, $failed failed"
+exit $status
