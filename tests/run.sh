@@ -7,14 +7,15 @@ cd "$(dirname "$0")/.."
 dotnet build Toolbox.slnx -c Release -nologo -v q
 runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 
-# Forms need a display; the settings files go to a fresh Documents folder (Mono: $HOME).
+# Forms need a display; the settings files go to a fresh Documents folder (Mono: $HOME); the
+# programs are German and parse German dates, so they run in de-DE.
 if [ -z "${DISPLAY:-}" ]; then
     Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
     trap 'kill $!' EXIT
     export DISPLAY=:99
     sleep 1
 fi
-export HOME="$(mktemp -d)" MONO_IOMAP=all
+export HOME="$(mktemp -d)" MONO_IOMAP=all LANG=de_DE.UTF-8
 
 status=0 passed=0 failed=0
 out="$(mktemp)"

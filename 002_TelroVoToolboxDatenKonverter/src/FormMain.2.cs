@@ -16,14 +16,12 @@ namespace TelroVo.Toolbox.DatenKonverter
 {
    public partial class FormMain : XtraForm
    {
-      ParameterImport parameterImport;
+      Faktoren faktoren = new Faktoren();
 
-      readonly Faktoren faktoren = new Faktoren();
+      Kontenrahmen Kontenrahmen_Alt = new Kontenrahmen(); 
+      Kontenrahmen Kontenrahmen_Neu = new Kontenrahmen();
 
-      readonly Kontenrahmen Kontenrahmen_Alt = new Kontenrahmen(); 
-      readonly Kontenrahmen Kontenrahmen_Neu = new Kontenrahmen();
-
-      readonly ThirdPartyProvidersImport thirdPartyProvidersImport = new ThirdPartyProvidersImport();      
+      ThirdPartyProvidersImport thirdPartyProvidersImport = new ThirdPartyProvidersImport();      
 
       public FormMain(string umgebung)
       {

@@ -11,7 +11,6 @@ namespace TelroVo.Toolbox.DatenKonverter
     public partial class FormMain : XtraForm
     {
         #region Arbeiten mit den Formulareinstellungen UND den Faktoren für die Kontenumsetzung
-        public bool SkipKontenStandard { get; set; }
 
         private void Faktoren_Ermitteln()
         {

@@ -1,0 +1,10 @@
+namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+{
+    /// <summary>
+    /// An account the conversion reports as a hint.
+    /// </summary>
+    public class HinweisKonto
+    {
+        public long KONTO { get; set; }
+    }
+}
