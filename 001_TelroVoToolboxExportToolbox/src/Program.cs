@@ -289,15 +289,13 @@ namespace TelroVo.Toolbox.ExportToolbox
                 if (parameter.OptSemiBuchungJa == true)
                 { 
                     s.ChkSemikolonBuchungstext = true;
-                    // The staff master data also uses the booking-text replacement character. No
-                    // separate master-data setting is read.
                     s.ReplaceCharBuchungstext = parameter.TxtSemiBuchungReplace;
                 }
 
                 if (parameter.OptSemiStammdatenJa == true)
                 { 
                     s.ChkSemikolonStammdaten = true;
-                    s.ReplaceCharStammdaten = parameter.TxtSemiBuchungReplace;
+                    s.ReplaceCharStammdaten = parameter.TxtSemiStammdatenReplace;
                 }
                 
                 if (parameter.ChkSkipKblatt == true)
