@@ -303,7 +303,7 @@ namespace TelroVo.Toolbox.ExportToolbox
 
         /// <summary>
         /// Resets the main form for a new selection: the connection tab, all program check boxes
-        /// cleared, and data retrieval disabled until a client and year are chosen again.
+        /// cleared but the locked client master, and data retrieval disabled until a client and year are chosen again.
         /// </summary>
         private void NeueAuswahl()
         {
@@ -313,7 +313,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             this.Tc_Main.SelectedTab = this.Tp_Main_Auswahl;
             tsBtnAutomatik.Enabled = true;
             tsBtnDatenAbruf.Enabled = false;
-            Chk_Programm_Mandant.Checked = false;
+            Chk_Programm_Mandant.Checked = true;
             Chk_Programm_Fibu.Checked = false;
             Chk_Programm_Kost.Checked = false;
             Chk_Programm_Lohn.Checked = false;
@@ -382,8 +382,8 @@ namespace TelroVo.Toolbox.ExportToolbox
                                 "TimeStampNo = " + this.Opt_TimeStamp_No.Checked.ToString() + Environment.NewLine +
                                 "DirektausgabeYes = " + Opt_DirektAusgabe_Yes.Checked.ToString() + Environment.NewLine +
                                 "DirektausgabeNo = " + Opt_DirektAusgabe_No.Checked.ToString() + Environment.NewLine +
-                                "AusgeziffertAlle = " + Opt_Ausgezifferte_Alle.Checked.ToString() + Environment.NewLine +
-                                "AusgeziffertAuswahl = " + Opt_Ausgezifferte_Auswahl.Checked.ToString() + Environment.NewLine +
+                                "AusgeziffertAlle = " + opt_Ausgeziffert_Alle.Checked.ToString() + Environment.NewLine +
+                                "AusgeziffertAuswahl = " + opt_Ausgeziffert_Auswahl.Checked.ToString() + Environment.NewLine +
                                 "AusgeziffertDebitorenVon = " + Txt_Opt_AusgeziffertDebitorenVon.Text + Environment.NewLine +
                                 "AusgeziffertDebitorenBis = " + Txt_Opt_AusgeziffertDebitorenBis.Text + Environment.NewLine +
                                 "AusgeziffertKreditorenVon = " + this.Txt_Opt_AusgeziffertKreditorenVon.Text + Environment.NewLine +

@@ -93,7 +93,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             faktoren.ChkAusgezifferteKreditoren = Chk_Fibu_Ausgezifferte_Kreditoren.Checked;
             faktoren.ChkPersonalstamm = Chk_PersonalStamm.Checked;
             faktoren.ChkProgFibu = Chk_Programm_Fibu.Checked;
-            faktoren.ChkProgIndividual = Chk_Programm_Individual.Checked;
+            faktoren.ChkProgIndividual = faktoren.ChkIndividual = Chk_Programm_Individual.Checked;
             faktoren.ChkProgKost = Chk_Programm_Kost.Checked;
             faktoren.ChkProgLohn = Chk_Programm_Lohn.Checked;
             faktoren.ChkSaldenlisteDebitoren = Chk_Fibu_Saldenliste_Debitoren.Checked;
@@ -101,6 +101,8 @@ namespace TelroVo.Toolbox.ExportToolbox
             faktoren.ChkSaldenlisteSachkonten = Chk_Fibu_Saldenliste_Sachkonten.Checked;
             faktoren.ChkSemikolonBuchungstext = Chk_Replace_Semikolon_Buchungstext.Checked;
             faktoren.ChkSemikolonStammdaten = Chk_Replace_Semikolon_Stammdaten.Checked;
+            faktoren.ReplaceCharBuchungstext = Txt_Replace_Buchung.Text;
+            faktoren.ReplaceCharStammdaten = Txt_Replace_Stammdaten.Text;
             faktoren.ChkSkipKontenblaetter = Chk_Skip_Kontenblatt.Checked;
             faktoren.ChkSkipSaldenlisten = Chk_Skip_Saldenlisten.Checked;
             faktoren.OptAufteilungKost1 = Opt_KostAuft_Kost1.Checked;

@@ -20,7 +20,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             if (txtKontenBisSachkonten.Text != "" && Convert.ToInt64(txtKontenBisSachkonten.Text) > 0 && Convert.ToInt64(txtKontenBisSachkonten.Text) < Convert.ToInt64(txtKontenVonSachkonten.Text))
             {
                 MessageBox.Show("Der Wert darf nicht kleiner sein als der Von-Wert.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                txtKontenVonSachkonten.Text = "1";
+                txtKontenBisSachkonten.Text = "9999";
             }
         }
         #endregion
