@@ -421,26 +421,24 @@ namespace TelroVo.Toolbox.ExportToolbox
 
         /// <summary>
         /// Connects to the accounting database with the user and password typed here, through a
-        /// Steuerung of its own, so the client list of the window stays as it is.
+        /// Steuerung of its own, so the client list of the window stays as it is. DatenbankVerbinden
+        /// keeps a failed login to itself and lists no client then, so an empty list counts as failed.
         /// </summary>
         private void Ts_Addison_Btn_TestConnect_Click(object sender, EventArgs e)
         {
             parameter.AddisonUser = Txt_Addison_User.Text;
             parameter.AddisonPassword = Txt_Addison_Passwort.Text;
-            Color farbe = Color.LightGreen;
             Cursor.Current = Cursors.WaitCursor;
-            try
-            {
-                new Steuerung().DatenbankVerbinden(parameter);
-            }
-            catch (Exception ex)
-            {
-                farbe = Color.LightCoral;
-                MessageBox.Show(ex.Message, "Verbindung Addison Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Error);
-            }
-            Txt_Addison_User.BackColor = farbe;
-            Txt_Addison_Passwort.BackColor = farbe;
+            Steuerung pruefung = new Steuerung();
+            pruefung.DatenbankVerbinden(parameter);
+            bool verbunden = pruefung.ListMandantenauswahl.Count > 0;
+            Txt_Addison_User.BackColor = verbunden ? Color.LightGreen : Color.LightCoral;
+            Txt_Addison_Passwort.BackColor = Txt_Addison_User.BackColor;
             Cursor.Current = Cursors.Default;
+            if (!verbunden)
+            {
+                MessageBox.Show("Die Verbindung zur Addison Datenbank ist fehlgeschlagen.", "Verbindung Addison Datenbank", MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
         }
 
         /// <summary>
