@@ -597,7 +597,7 @@ namespace TelroVo.Toolbox.ExportToolbox
         {
             anzahlStatistik.Clear();
             tsStatusLblExportMandantJahr.Text = faktoren.JahrVon.ToShortDateString() + "-" + faktoren.JahrBis.ToShortDateString();
-            string bereich = "Individual";
+            string bereich = string.Empty;
             try
             {
                 foreach (var eintrag in Bereiche().Where(z => z.Aktiv))

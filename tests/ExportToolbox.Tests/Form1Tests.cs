@@ -131,12 +131,15 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
             Feld<RadioButton>("Opt_DirektAusgabe_No").Checked = true;
             Feld<ToolStripTextBox>("tsTxtPathExport").Text = ordner;
             Feld<CheckBox>("Chk_Programm_Fibu").Checked = true;
+            Feld<CheckBox>("Chk_Replace_Semikolon_Stammdaten").Checked = true;
+            Feld<TextBox>("Txt_Replace_Stammdaten").Text = ",";
 
             Assert.Empty(MitDialog(() => Klick("tsBtnDatenAbruf")));
 
-            Assert.NotEmpty(Directory.GetFiles(ordner, "*.csv", SearchOption.AllDirectories));
+            string[] debitoren = File.ReadAllLines(Directory.GetFiles(ordner, "StammDebitoren_*.csv").Single());
+            Assert.Contains(debitoren, z => z.Contains("Kunde Alpha, Filiale Nord"));
             Assert.True(Feld<GroupBox>("Grp_Statistiken").Visible);
-            Assert.NotEqual("0", Feld<Label>("LblCountDebitorenStamm").Text);
+            Assert.Equal((debitoren.Length - 1).ToString(), Feld<Label>("LblCountDebitorenStamm").Text);
         }
 
         [Fact]
