@@ -303,7 +303,8 @@ namespace TelroVo.Toolbox.ExportToolbox
 
         /// <summary>
         /// Resets the main form for a new selection: the connection tab, all program check boxes
-        /// cleared but the locked client master, and data retrieval disabled until a client and year are chosen again.
+        /// cleared but the locked client master, and data retrieval disabled until a client and year
+        /// are chosen again.
         /// </summary>
         private void NeueAuswahl()
         {
