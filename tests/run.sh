@@ -10,10 +10,13 @@ runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.cons
 # Forms need a display; the settings files go to a fresh Documents folder (Mono: $HOME); the
 # programs are German and parse German dates, so they run in de-DE.
 if [ -z "${DISPLAY:-}" ]; then
-    Xvfb :99 -screen 0 1280x1024x24 >/dev/null 2>&1 &
-    trap 'kill $!' EXIT
-    export DISPLAY=:99
-    sleep 1
+    n=99
+    while [ -e /tmp/.X$n-lock ]; do n=$((n + 1)); done
+    Xvfb :$n -screen 0 1280x1024x24 >/dev/null 2>&1 &
+    xvfb=$!
+    trap 'kill $xvfb' EXIT
+    export DISPLAY=:$n
+    for _ in $(seq 50); do [ -e /tmp/.X11-unix/X$n ] && break; sleep 0.1; done
 fi
 export HOME="$(mktemp -d)" MONO_IOMAP=all LANG=de_DE.UTF-8
 
