@@ -6,5 +6,6 @@ namespace TelroVo.Toolbox.Common.Parameter
     public class KontoUmleitung
     {
         public string Konto_Alt { get; set; }
+        public string Konto_Neu { get; set; }
     }
 }

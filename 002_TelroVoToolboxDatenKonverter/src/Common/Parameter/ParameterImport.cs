@@ -77,13 +77,10 @@ namespace TelroVo.Toolbox.Common.Parameter
                 }
             }
 
-            // Analyse_Provider (FormMain.5.cs) maps each SKR number to its position in this list, so the order is
-            // fixed: Frei (shown as 0), 3, 4, 13, 45, 49, 51, 520, 521, 580, 581, 585, 586.
+            // Analyse_Provider (FormMain.5.cs) maps each SKR number to its position in this list, so Kontenrahmen.csv
+            // lists them in this order: Frei (shown as 0), 3, 4, 13, 45, 49, 51, 520, 521, 580, 581, 585, 586.
             ListeKontenrahmen.Clear();
-            foreach (string skr in new[] { "Frei", "3", "4", "13", "45", "49", "51", "520", "521", "580", "581", "585", "586" })
-            {
-                ListeKontenrahmen.Add(new Kontenrahmen { Skr = skr });
-            }
+            ListeKontenrahmen.AddRange(Kontenrahmen.Einlesen());
         }
     }
 }
