@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Reflection;
 
 namespace TelroVo.Toolbox.Common.Parameter
 {
@@ -13,9 +14,15 @@ namespace TelroVo.Toolbox.Common.Parameter
         {
         }
 
+        /// <summary>
+        /// Takes over every value of faktoren; the dictionaries are shared, not copied.
+        /// </summary>
         public Faktoren(Faktoren faktoren)
         {
-            throw new NotImplementedException();
+            foreach (PropertyInfo property in typeof(Faktoren).GetProperties())
+            {
+                property.SetValue(this, property.GetValue(faktoren));
+            }
         }
 
         public bool Chk_Mandant { get; set; }
@@ -136,17 +143,48 @@ namespace TelroVo.Toolbox.Common.Parameter
         public int Anzahl_Inventar_Stamm { get; set; }
         public int Anzahl_Inventar_Zugang { get; set; }
 
+        /// <summary>
+        /// The months of the fiscal year, set by MonateZaehlen.
+        /// </summary>
+        public int Anzahl_Monate { get; set; }
+
         public SortedDictionary<string, int> Dict_Buchungskreise_Alt { get; set; } = new SortedDictionary<string, int>();
         public SortedDictionary<string, int> Dict_Buchungskreise_Umleitung { get; set; } = new SortedDictionary<string, int>();
 
+        /// <summary>
+        /// The captions of the five free posting fields as the provider (lower case) fills them.
+        /// </summary>
         public void FreieFelderWerte(string provider)
         {
-            throw new NotImplementedException();
+            switch (provider)
+            {
+                case "datev":
+                case "agenda":
+                    Ff1 = "Belegfeld 2";
+                    Ff2 = "Skonto";
+                    Ff3 = "Kostmenge";
+                    Ff4 = "Leistdatum";
+                    Ff5 = "Zusatzinfo";
+                    break;
+                default:
+                    Ff1 = "Feld 1";
+                    Ff2 = "Feld 2";
+                    Ff3 = "Feld 3";
+                    Ff4 = "Feld 4";
+                    Ff5 = "Feld 5";
+                    break;
+            }
         }
 
+        /// <summary>
+        /// Counts the months from Wj_Beginn to Wj_Ende (short dates of the current culture), both included: 12 for a
+        /// full fiscal year, fewer for a short one.
+        /// </summary>
         public void MonateZaehlen()
         {
-            throw new NotImplementedException();
+            DateTime beginn = Convert.ToDateTime(Wj_Beginn);
+            DateTime ende = Convert.ToDateTime(Wj_Ende);
+            Anzahl_Monate = (ende.Year - beginn.Year) * 12 + ende.Month - beginn.Month + 1;
         }
     }
 }
