@@ -642,10 +642,10 @@ namespace TelroVo.Toolbox.DatenKonverter
                 {
                     xtra_Tc_Kontenrahmen.Enabled = false;
                 }
-                else if (selectedSkrNumber != Convert.ToInt32(comboBoxEdit_Mandant_Skr_Alt.EditValue))
+                else if (selectedSkrNumber != Convert.ToInt32(comboBoxEdit_Skr_Skr_Standard.EditValue))
                 {
                     xtra_Tc_Kontenrahmen.Enabled = true;
-                    if (selectedSkrNumber != Convert.ToInt32(comboBoxEdit_Mandant_Skr_Alt.EditValue) & selectedSkrNumber != 0)
+                    if (selectedSkrNumber != Convert.ToInt32(comboBoxEdit_Skr_Skr_Standard.EditValue) & selectedSkrNumber != 0)
                     {
                         KrUmleitung_Einlesen("", "", false);
                     }

@@ -311,13 +311,13 @@ namespace TelroVo.Toolbox.DatenKonverter
 
                             string[] folgeArray;
 
-                            folgeArray = zeile.Split(';');
+                            folgeArray = (zeile + ";").Split(';');
                             string tmpKey = folgeArray[0];
                             string tmpValue = folgeArray[1];
 
                             // The new value must parse as a whole number. A line that fails only
                             // shows a message and is skipped, and the remaining lines still load.
-                            if (long.TryParse(tmpValue, out _))
+                            if (int.TryParse(tmpValue, out _))
                             {
                                 // If an old code appears twice, the first line wins and later ones
                                 // are ignored.
@@ -366,7 +366,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                 {
                     // ToArray takes a snapshot, so the dictionary is not enumerated while lines
                     // are built.
-                    foreach (KeyValuePair<string, int> kvp in faktoren.Dict_Buchungskreise_Alt.ToArray())
+                    foreach (KeyValuePair<string, int> kvp in faktoren.Dict_Buchungskreise_Umleitung.ToArray())
                     {
                         // Each line is written as "key;value", the same layout that
                         // Buchungskreise_Import splits on ';'.
@@ -463,10 +463,16 @@ namespace TelroVo.Toolbox.DatenKonverter
                 if (saveFileDialog1.ShowDialog() == DialogResult.OK)
                 {
                     edit_List.Add("Kostenstelle_ALT;Kostenstelle_NEU;Kostentraeger_ALT;Kostentraeger_NEU");
+                    var kost1 = Kontenrahmen_Alt.Dict_Kost1.ToArray();
+                    var kost2 = Kontenrahmen_Alt.Dict_Kost2.ToArray();
+                    for (int i = 0; i < Math.Max(kost1.Length, kost2.Length); i++)
+                    {
+                        edit_List.Add((i < kost1.Length ? kost1[i].Key + ";" + kost1[i].Value : ";") + ";" + (i < kost2.Length ? kost2[i].Key + ";" + kost2[i].Value : ";"));
+                    }
                     try
                     {
                         // The file starts with the header line naming the four columns of the
-                        // controlling redirection.
+                        // controlling redirection, then one cost centre and one cost object per line.
                         System.IO.File.WriteAllLines(System.IO.Path.Combine(saveFileDialog1.InitialDirectory, saveFileDialog1.FileName), edit_List.ToArray(), Encoding.GetEncoding(1252));
                     }
                     catch (Exception exx)
