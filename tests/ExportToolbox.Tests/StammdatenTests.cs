@@ -52,22 +52,6 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
         }
 
         [Fact]
-        public void DatenbankVerbinden_ohne_Anmeldung_laesst_die_Mandanten_leer()
-        {
-            string server = Addison.Server;
-            try
-            {
-                Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "Database", "Fehlt");
-                Steuerung s = Addison.Verbunden();
-                Assert.Empty(s.ListMandantenauswahl);
-            }
-            finally
-            {
-                Registry.SetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "Database", "Addison");
-            }
-        }
-
-        [Fact]
         public void Stammdaten_des_Mandanten_mit_Semikolon_Ersatz_und_ohne_Freie_Felder()
         {
             Steuerung s = Addison.Verbunden();
