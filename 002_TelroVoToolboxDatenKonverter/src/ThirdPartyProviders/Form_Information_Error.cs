@@ -1,17 +1,18 @@
-using System;
-using System.Windows.Forms;
+using System.Linq;
 using TelroVo.Toolbox.Common.Parameter;
 
 namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
 {
     /// <summary>
-    /// The accounts the redirection pre-check found.
+    /// The accounts the redirection pre-check found (Kontenrahmen.list_Umleitung_Vorabpruefung).
     /// </summary>
-    public class Form_Information_Error : Form
+    public class Form_Information_Error : Form_Information
     {
         public Form_Information_Error(Faktoren faktoren, Kontenrahmen kontenrahmen)
+            : base("Umleitung - Vorabprüfung",
+                "Die Vorabprüfung der Umleitungstabelle hat diese Konten gefunden:\r\n\r\n" +
+                string.Join("\r\n", Kontenrahmen.list_Umleitung_Vorabpruefung.Select(k => k.Konto_Alt)), false)
         {
-            throw new NotImplementedException();
         }
     }
 }
