@@ -21,10 +21,10 @@ namespace TelroVo.Toolbox.DatenKonverter
             if (thirdPartyProvidersImport.ListeStammMandanten != null)
             {
                 // Wenn die Prüfung nichts fand, dann neuer Import
-                if (thirdPartyProvidersImport.ListeStammMandanten[0].Result == false)
+                if (thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault()?.Result != true)
                 {
-                    // A first entry with Result false means the check found nothing. The form is
-                    // reset for a new import and the Convert state is left untouched.
+                    // An empty list or a first entry with Result false means the check found
+                    // nothing. The form is reset for a new import and the Convert state is left untouched.
                     Neuer_Import();
                     return;
                 }
@@ -527,8 +527,6 @@ namespace TelroVo.Toolbox.DatenKonverter
 
                 }
 
-                // This runs even for an empty list, so the button reflects whatever the fields
-                // held before.
                 Pruefen_Convert();
             }
         }
@@ -638,11 +636,12 @@ namespace TelroVo.Toolbox.DatenKonverter
         }
 
         /// <summary>
-        /// This check runs only when the check setting is at index 0. Abbruch is written only when
-        /// the folder already exists. Otherwise it keeps whatever value it had before.
+        /// This check runs only when the check setting is at index 0. Abbruch is cleared first and
+        /// set only when the folder already exists and the user declines to overwrite it.
         /// </summary>
         void Check_Folder_Exists()
         {
+            faktoren.Abbruch = false;
 
             // Exportpath + Berater + Mandantennummer + Fibu + Wirtschaftsjahr beginn
             // Ist das MandantenJahr schon vorhanden....

@@ -103,7 +103,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                 faktoren.Dokumente_Aufbereiten = false;
             }
 
-            faktoren.Dokumente_Bewegen = Convert.ToInt32(parameterImport.DokumenteBewegen);
+            faktoren.Dokumente_Bewegen = Convert.ToInt32(comboBoxEdit_Dokumente_Bewegen.SelectedIndex);
 
             // Only the first two storage options are mapped; other indices leave the three storage
             // flags as they were. Exactly one flag is 1 in each handled case.
