@@ -1,4 +1,5 @@
 using System.Collections.Generic;
+using System.Drawing;
 using System.Linq;
 using System.Windows.Forms;
 using TelroVo.Toolbox.Common.Parameter;
@@ -9,12 +10,12 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
     /// The redirected and hinted accounts and the missing tax keys of a conversion, before the files are
     /// written. "Weiter" goes on; "Abbrechen" or closing sets faktoren.Abbruch, which Action_Konvertierung reads.
     /// </summary>
-    public class Form_Information_Konvertierung : Form_Information
+    public class Form_Information_Konvertierung : Form_Dialog
     {
         readonly Faktoren faktoren;
 
         public Form_Information_Konvertierung(Faktoren faktoren, Kontenrahmen kontenrahmen, ThirdPartyProvidersImport thirdPartyProvidersImport)
-            : base("Hinweise zur Konvertierung", Hinweise(kontenrahmen), true)
+            : base("Hinweise zur Konvertierung", new Size(520, 420), Information(Hinweise(kontenrahmen)), "Weiter", true)
         {
             this.faktoren = faktoren;
         }

@@ -4,22 +4,22 @@ using System.Windows.Forms;
 namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
 {
     /// <summary>
-    /// A text to read and OK ("Weiter"), with "Abbrechen" where the caller offers the choice.
+    /// A plain dialog: its content, below it the OK button (text ok) and, where the caller offers the choice,
+    /// "Abbrechen". The dialogs act on DialogResult when they close.
     /// </summary>
-    public class Form_Information : Form
+    public class Form_Dialog : Form
     {
-        protected Form_Information(string titel, string text, bool abbrechen)
+        protected Form_Dialog(string titel, Size groesse, Control inhalt, string ok, bool abbrechen)
         {
             Text = titel;
             StartPosition = FormStartPosition.CenterParent;
-            ClientSize = new Size(520, 420);
+            ClientSize = groesse;
             MinimizeBox = false;
             MaximizeBox = false;
 
-            TextBox textBox_Information = new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Dock = DockStyle.Fill, Text = text };
+            inhalt.Dock = DockStyle.Fill;
             FlowLayoutPanel panel_Buttons = new FlowLayoutPanel { Dock = DockStyle.Bottom, Height = 36, FlowDirection = FlowDirection.RightToLeft };
-
-            Button button_Ok = new Button { Text = abbrechen ? "Weiter" : "OK", DialogResult = DialogResult.OK };
+            Button button_Ok = new Button { Text = ok, DialogResult = DialogResult.OK };
             panel_Buttons.Controls.Add(button_Ok);
             AcceptButton = button_Ok;
             if (abbrechen)
@@ -29,8 +29,13 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
                 CancelButton = button_Abbrechen;
             }
 
-            Controls.Add(textBox_Information);
+            Controls.Add(inhalt);
             Controls.Add(panel_Buttons);
+        }
+
+        protected static TextBox Information(string text)
+        {
+            return new TextBox { Multiline = true, ReadOnly = true, ScrollBars = ScrollBars.Vertical, Text = text };
         }
     }
 }
