@@ -29,10 +29,10 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
         static string Hinweise(Kontenrahmen kontenrahmen)
         {
             List<string> zeilen = new List<string>();
-            Abschnitt(zeilen, "Umgeleitete Konten - Buchungen", Kontenrahmen.list_Umleitung_Konvertierung_Buchungen.Select(k => k.Konto_Alt));
-            Abschnitt(zeilen, "Umgeleitete Konten - Kontenplan", Kontenrahmen.list_Umleitung_Konvertierung_Kontenplan.Select(k => k.Konto_Alt));
-            Abschnitt(zeilen, "Umgeleitete Konten - Personenkonten", Kontenrahmen.list_Umleitung_Konvertierung_Personenkonten.Select(k => k.Konto_Alt));
-            Abschnitt(zeilen, "Umgeleitete Konten - Sachkonten", Kontenrahmen.list_Umleitung_Konvertierung_Sachkonten.Select(k => k.Konto_Alt));
+            Abschnitt(zeilen, "Umgeleitete Konten - Buchungen", Kontenrahmen.list_Umleitung_Konvertierung_Buchungen.Select(k => k.Konto_Alt + " > " + k.Konto_Neu));
+            Abschnitt(zeilen, "Umgeleitete Konten - Kontenplan", Kontenrahmen.list_Umleitung_Konvertierung_Kontenplan.Select(k => k.Konto_Alt + " > " + k.Konto_Neu));
+            Abschnitt(zeilen, "Umgeleitete Konten - Personenkonten", Kontenrahmen.list_Umleitung_Konvertierung_Personenkonten.Select(k => k.Konto_Alt + " > " + k.Konto_Neu));
+            Abschnitt(zeilen, "Umgeleitete Konten - Sachkonten", Kontenrahmen.list_Umleitung_Konvertierung_Sachkonten.Select(k => k.Konto_Alt + " > " + k.Konto_Neu));
             Abschnitt(zeilen, "Bebuchte Konten ohne Stammdaten", ThirdPartyProvidersImport.Liste_Hinweis_Konten_Buchungen.Select(k => k.KONTO.ToString()));
             Abschnitt(zeilen, "Stammkonten außerhalb des neuen Kontenrahmens (nicht übernommen)", ThirdPartyProvidersImport.Liste_Hinweis_Konten_Kontenplan.Select(k => k.KONTO.ToString()));
             Abschnitt(zeilen, "Personenkonten der Salden- und OP-Listen ohne Stammdaten", ThirdPartyProvidersImport.Liste_Hinweis_Konten_Personenkonten.Select(k => k.KONTO.ToString()));

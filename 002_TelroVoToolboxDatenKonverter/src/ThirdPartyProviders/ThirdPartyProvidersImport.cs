@@ -151,6 +151,16 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
             }
 
             ListeStammMandanten.Add(mandant);
+
+            // The import's booking circles, which FormMain's booking-circle page redirects.
+            foreach (string buchungskreis in Tabelle<Buchung>("Buchungen").Select(b => b.BUCHUNGSKREIS).Distinct())
+            {
+                int nummer;
+                if (int.TryParse(buchungskreis, out nummer))
+                {
+                    faktoren.Dict_Buchungskreise_Alt[buchungskreis] = nummer;
+                }
+            }
             return provider;
         }
 
@@ -397,7 +407,7 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
                 {
                     continue;
                 }
-                if (faktoren.SkipKonten_Buchungen && (Skipkonto(buchung.KONTO) || Skipkonto(buchung.GEGENKONTO)))
+                if (faktoren.SkipKonten_Buchungen && (Skipkonto(buchung.KONTO) | Skipkonto(buchung.GEGENKONTO)))
                 {
                     continue;
                 }
@@ -465,9 +475,15 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
             return posten;
         }
 
+        // A skip account counts what is skipped on it.
         bool Skipkonto(string konto)
         {
-            return !string.IsNullOrEmpty(konto) && kontenrahmenAlt.dictSkipkonten.ContainsKey(konto);
+            if (string.IsNullOrEmpty(konto) || !kontenrahmenAlt.dictSkipkonten.ContainsKey(konto))
+            {
+                return false;
+            }
+            kontenrahmenAlt.dictSkipkonten[konto]++;
+            return true;
         }
 
         string Buchungskreis(string buchungskreis)
@@ -504,7 +520,7 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
             string umleitung;
             if (kontenrahmenAlt.dictKrUmleitung.TryGetValue(alt.ToString(), out umleitung) && long.TryParse(umleitung, out neu))
             {
-                umleitungen.Add(new KontoUmleitung { Konto_Alt = alt.ToString() });
+                umleitungen.Add(new KontoUmleitung { Konto_Alt = alt.ToString(), Konto_Neu = umleitung });
                 return neu;
             }
 
