@@ -174,8 +174,8 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
         /// outside the fiscal year too, counted in Anzahl_Buchungen_PeriodeFehler. For ADDISON the booking
         /// circles, cost centres and tax keys are redirected as well.
         /// Hints: accounts of postings (Buchungen) and of balances and open items (Sachkonten, Personenkonten)
-        /// that no master table holds; master accounts whose new number lies outside the new chart's range
-        /// (Kontenplan), which are marked Abgelehnt and not written.
+        /// that no master table holds and no redirection takes; master accounts whose new number lies outside the
+        /// new chart's range (Kontenplan), which are marked Abgelehnt and not written.
         /// </summary>
         public void Ordnerauslesen(Faktoren faktoren, Kontenrahmen kontenrahmenAlt, Kontenrahmen kontenrahmenNeu)
         {
@@ -512,16 +512,15 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
             {
                 return neu;
             }
-            if (hinweise != null && !sachkonten.Contains(alt) && !debitoren.Contains(alt) && !kreditoren.Contains(alt))
-            {
-                hinweise.Add(new HinweisKonto { KONTO = alt });
-            }
-
             string umleitung;
             if (kontenrahmenAlt.dictKrUmleitung.TryGetValue(alt.ToString(), out umleitung) && long.TryParse(umleitung, out neu))
             {
                 umleitungen.Add(new KontoUmleitung { Konto_Alt = alt.ToString(), Konto_Neu = umleitung });
                 return neu;
+            }
+            if (hinweise != null && !sachkonten.Contains(alt) && !debitoren.Contains(alt) && !kreditoren.Contains(alt))
+            {
+                hinweise.Add(new HinweisKonto { KONTO = alt });
             }
 
             char art = Art(alt);
