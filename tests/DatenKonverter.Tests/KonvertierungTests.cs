@@ -31,7 +31,7 @@ namespace TelroVo.Toolbox.DatenKonverter.Tests
             return form;
         }
 
-        // Ledger accounts from 4 to 6 digits, personal accounts from 5 to 7.
+        // Ledger accounts from 4 to 6 digits, personal accounts from 5 to 8.
         [Fact]
         public void Konvertieren_speichert_automatisch_die_umgerechneten_Konten_und_zaehlt_sie()
         {
@@ -40,11 +40,12 @@ namespace TelroVo.Toolbox.DatenKonverter.Tests
             using (FormMain form = Importieren("Datev", export, 0))
             {
                 Fenster.Feld<ComboBoxEdit>(form, "comboBoxEdit_Skr_Laenge_Sachkonten").SelectedIndex = 2;
+                Fenster.Feld<ComboBoxEdit>(form, "comboBoxEdit_Skr_Laenge_Personen").SelectedIndex = 3;
                 Fenster.Aufruf(form, "bar_Btn_Convert_ItemClick", form, null);
 
                 string ordner = Path.Combine(export, "12345", "10001", "Fibu", "01012023");
                 Assert.Equal("120000", Zeile(Path.Combine(ordner, "Sachkonten.csv"), "AltKonto", "1200")["KONTO"]);
-                Assert.Equal("1000000", Zeile(Path.Combine(ordner, "Debitoren.csv"), "AltKonto", "10000")["KONTO"]);
+                Assert.Equal("10000000", Zeile(Path.Combine(ordner, "Debitoren.csv"), "AltKonto", "10000")["KONTO"]);
                 Dictionary<string, string> buchung = Zeile(Path.Combine(ordner, "Buchungen.csv"), "BELEGNR", "KA1");
                 Assert.Equal("100000", buchung["KONTO"]);
                 Assert.Equal("120000", buchung["GEGENKONTO"]);
