@@ -3,9 +3,10 @@
 set -euo pipefail
 cd "$(dirname "$0")/.."
 
-[ -f stubs/setup.sh ] && bash stubs/setup.sh
+bash stubs/setup.sh >/dev/null
 dotnet build Toolbox.slnx -c Release -nologo -v q
-runner="$HOME/.nuget/packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
+packages=$(dotnet nuget locals global-packages -l | sed 's/^global-packages: //')
+runner="$packages/xunit.runner.console/2.9.3/tools/net472/xunit.console.exe"
 
 # Forms need a display; the settings files go to a fresh Documents folder (Mono: $HOME); the
 # programs are German and parse German dates, so they run in de-DE.
