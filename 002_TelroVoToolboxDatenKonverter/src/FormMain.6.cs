@@ -104,6 +104,7 @@ namespace TelroVo.Toolbox.DatenKonverter
             }
 
             faktoren.Dokumente_Bewegen = Convert.ToInt32(comboBoxEdit_Dokumente_Bewegen.SelectedIndex);
+            faktoren.Dateien_Monatlich = comboBoxEdit_Dateien_Monatlich.SelectedIndex == 0;          // Aufteilen
 
             // Only the first two storage options are mapped; other indices leave the three storage
             // flags as they were. Exactly one flag is 1 in each handled case.
@@ -328,13 +329,13 @@ namespace TelroVo.Toolbox.DatenKonverter
             // accrual basis is 2. Anything unexpected falls back to cash basis.
             switch (comboBoxEdit_Skr_Versteuerung_Art.SelectedIndex)
             {
-                case 0:                                                                 // Istversteuerung
+                case 1:                                                                 // Istversteuerung (ist)
                     faktoren.Versteuerung_Art = "1";
                     break;
-                case 1:                                                                 // Unversteuert 
+                case 2:                                                                 // Unversteuert (frei)
                     faktoren.Versteuerung_Art = "0";
                     break;
-                case 2:                                                                 // Sollversteuerung
+                case 0:                                                                 // Sollversteuerung (soll)
                     faktoren.Versteuerung_Art = "2";
                     break;
                 default:
@@ -346,13 +347,13 @@ namespace TelroVo.Toolbox.DatenKonverter
             // selection falls back to year.
             switch (comboBoxEdit_Skr_Versteuerung_Zeitraum.SelectedIndex)
             {
-                case 0:                                                                 // Jahr
+                case 2:                                                                 // Jahr (jahr)
                     faktoren.Versteuerung_Zeitraum = "0";
                     break;
-                case 1:                                                                 // Monat
+                case 0:                                                                 // Monat (monatlich)
                     faktoren.Versteuerung_Zeitraum = "2";
                     break;
-                case 2:                                                                 // Quartal
+                case 1:                                                                 // Quartal (quartal)
                     faktoren.Versteuerung_Zeitraum = "1";
                     break;
                 default:

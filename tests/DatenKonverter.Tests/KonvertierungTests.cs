@@ -56,6 +56,34 @@ namespace TelroVo.Toolbox.DatenKonverter.Tests
                 Assert.Equal("1", Fenster.Feld<LabelControl>(form, "Lbl_Statistik_Buchungen_Periode").Text);
                 Assert.Equal("4", Fenster.Feld<LabelControl>(form, "Lbl_Statistik_Stamm_Sachkonten").Text);
                 Assert.Equal("1", Fenster.Feld<LabelControl>(form, "Lbl_Statistik_Belege_Original").Text);
+
+                // Circles 0, 1 and 2 delivered; dtb_buchungskreise.csv merges 1 into 0.
+                Assert.Equal("3", Fenster.Feld<LabelControl>(form, "Lbl_Statistik_Stamm_BuKr_Alt").Text);
+                Assert.Equal("2", Fenster.Feld<LabelControl>(form, "Lbl_Statistik_Stamm_BuKr_Neu").Text);
+
+                // soll and quartal.
+                Dictionary<string, string> mandant = Zeile(Path.Combine(ordner, "Mandant.csv"), "Mandantennummer", "10001");
+                Assert.Equal("2", mandant["VersteuerungsArt"]);
+                Assert.Equal("1", mandant["VersteuerungsZeitraum"]);
+            }
+        }
+
+        // "Aufteilen": a posting file per month of the fiscal year with postings (two in January, one in February).
+        [Fact]
+        public void Dateien_monatlich_aufteilen_schreibt_die_Buchungen_je_Monat()
+        {
+            string export = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (new Dialoge())
+            using (FormMain form = Importieren("Datev", export, 0))
+            {
+                Fenster.Feld<ComboBoxEdit>(form, "comboBoxEdit_Dateien_Monatlich").SelectedIndex = 0;
+                Fenster.Aufruf(form, "bar_Btn_Convert_ItemClick", form, null);
+
+                string ordner = Path.Combine(export, "12345", "10001", "Fibu", "01012023");
+                string[] dateien = Directory.GetFiles(ordner, "Buchungen*").OrderBy(d => d).ToArray();
+                Assert.Equal(new[] { "Buchungen_01.csv", "Buchungen_02.csv" }, dateien.Select(Path.GetFileName));
+                Assert.Equal(new[] { 3, 2 }, dateien.Select(d => File.ReadAllLines(d).Length));
+                Assert.Equal("2", Zeile(dateien[1], "BELEGNR", "KA1")["WjMonat"]);
             }
         }
 

@@ -282,7 +282,18 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
             Schreiben(ordner, "Kreditoren.csv", kreditorenNeu);
             Schreiben(ordner, "Sachkonten.csv", sachkontenNeu);
             Schreiben(ordner, "Unterkonten.csv", ListeStammUnterkonten);
-            Schreiben(ordner, "Buchungen.csv", ListeBuchung);
+            if (faktoren.Dateien_Monatlich)
+            {
+                // One file per month of the fiscal year; later closing periods go into the last month's.
+                for (int monat = 1; monat <= faktoren.Anzahl_Monate; monat++)
+                {
+                    Schreiben(ordner, "Buchungen_" + monat.ToString("00") + ".csv", ListeBuchung.Where(b => Math.Min(int.Parse(b.WjMonat), faktoren.Anzahl_Monate) == monat).ToList());
+                }
+            }
+            else
+            {
+                Schreiben(ordner, "Buchungen.csv", ListeBuchung);
+            }
             Schreiben(ordner, "SaldenDebitoren.csv", ListeSaldenDebitoren);
             Schreiben(ordner, "SaldenKreditoren.csv", ListeSaldenKreditoren);
             Schreiben(ordner, "SaldenSachkonten.csv", ListeSaldenSachkonten);
@@ -448,7 +459,7 @@ namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
             {
                 kontenrahmenAlt.Dict_SSL_Fehlende[ssl.Key] = ssl.Value.ToString();
             }
-            faktoren.Anzahl_Buchungskreise_Alt = ListeBuchung.Select(b => b.BUCHUNGSKREIS).Where(k => !string.IsNullOrEmpty(k)).Distinct().Count();
+            faktoren.Anzahl_Buchungskreise_Alt = faktoren.Dict_Buchungskreise_Alt.Count;
         }
 
         List<Saldo> Salden(string tabelle, List<HinweisKonto> hinweise, List<KontoUmleitung> umleitungen, bool skipkonten, bool addison)

@@ -39,6 +39,7 @@ namespace TelroVo.Toolbox.Common.Parameter
         public bool Praefix_Personen_Ersetzen { get; set; }
         public bool Praefix_Personen_Voranstellen { get; set; }
         public bool Dokumente_Aufbereiten { get; set; }
+        public bool Dateien_Monatlich { get; set; }
         public bool KrWechselAktiv { get; set; }
         public bool SkipKonten_Buchungen { get; set; }
         public bool SkipKonten_SusaSachkonten { get; set; }
