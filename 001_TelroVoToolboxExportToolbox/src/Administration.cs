@@ -288,6 +288,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Hinweis Speichern Einstellungen", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
@@ -300,7 +301,8 @@ namespace TelroVo.Toolbox.ExportToolbox
             ListSave.Clear();
             for (int i = 0; i < dgvMandantenAutomatikExport.RowCount - 1; i++)
             {
-                ListSave.Add(dgvMandantenAutomatikExport.Rows[i].Cells[0].Value.ToString());
+                if (dgvMandantenAutomatikExport.Rows[i].Cells[0].Value != null)
+                    ListSave.Add(dgvMandantenAutomatikExport.Rows[i].Cells[0].Value.ToString());
             }
             try
             {
@@ -309,6 +311,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Hinweis Automatik-Mandanten", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                throw;
             }
         }
 
@@ -324,13 +327,15 @@ namespace TelroVo.Toolbox.ExportToolbox
             {
                 for (int i = 0; i < dgvPathMandantenExport.RowCount - 1; i++)
                 {
-                    ListSave.Add(dgvPathMandantenExport.Rows[i].Cells[0].Value.ToString() + ";" + dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString());
+                    if (dgvPathMandantenExport.Rows[i].Cells[0].Value != null && dgvPathMandantenExport.Rows[i].Cells[1].Value != null)
+                        ListSave.Add(dgvPathMandantenExport.Rows[i].Cells[0].Value.ToString() + ";" + dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString());
                 }
                 File.WriteAllLines(Path.Combine(path, strdat), ListSave.ToArray(), Encoding.Default);
             }
             catch (Exception ex)
             {
                 MessageBox.Show(ex.Message, "Speichern Pfadabgaben", MessageBoxButtons.OK, MessageBoxIcon.Information);
+                throw;
             }
         }
 
@@ -352,6 +357,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             {
                 if (cls.Conn.State == System.Data.ConnectionState.Open)
                 {
+                    sqlConnection?.Dispose();
                     sqlConnection = cls.Conn;
                     btnSqlConnect.BackColor = System.Drawing.Color.LightGreen;
                     btnSqlConnect.Text = "Verbindung erfolgreich !";
@@ -437,9 +443,9 @@ namespace TelroVo.Toolbox.ExportToolbox
                 {
                     ListMandanten.Clear();
                     dgvMandantenAutomatikExport.Rows.Clear();
-                    if (File.Exists(Path.Combine(inipath, txtMandantLoadFile.Text)))
+                    if (File.Exists(openFile1.FileName))
                     {
-                        ListMandanten = File.ReadAllLines(Path.Combine(inipath, txtMandantLoadFile.Text), Encoding.Default).ToList();
+                        ListMandanten = File.ReadAllLines(openFile1.FileName, Encoding.Default).ToList();
                         for (int i = 0; i < ListMandanten.Count; i++)
                         {
                             dgvMandantenAutomatikExport.Rows.Add(new object[] { ListMandanten[i] });
@@ -512,7 +518,7 @@ namespace TelroVo.Toolbox.ExportToolbox
         {
             for (int i = 0; i < dgvPathMandantenExport.RowCount - 1; i++)
             {
-                if (dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString().Contains(txtPathSearch.Text.Replace("\"", "")))
+                if (txtPathSearch.Text.Replace("\"", "") != string.Empty && dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString().Contains(txtPathSearch.Text.Replace("\"", "")))
                 {
                     dgvPathMandantenExport.Rows[i].Cells[1].Value = dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString().Replace(txtPathSearch.Text.Replace("\"", ""),
                                                                     txtPathReplace.Text.Replace("\"", ""));

@@ -500,12 +500,13 @@ namespace TelroVo.Toolbox.ExportToolbox
             inhalt.Add("0" + ";" + txtPathExportStandard.Text);
             try
             {
-                // The loop is inside the try block, so a null cell leads to a
-                // NullReferenceException. In that case the file is not written at all, and the
-                // previous content remains.
+                // Rows with an empty cell are skipped, as they name no client or no path.
                 for (int i = 0; i < dgvPathMandantenExport.RowCount - 1; i++)
                 {
-                    inhalt.Add(dgvPathMandantenExport.Rows[i].Cells[0].Value.ToString() + ";" + dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString());
+                    if (dgvPathMandantenExport.Rows[i].Cells[0].Value != null && dgvPathMandantenExport.Rows[i].Cells[1].Value != null)
+                    {
+                        inhalt.Add(dgvPathMandantenExport.Rows[i].Cells[0].Value.ToString() + ";" + dgvPathMandantenExport.Rows[i].Cells[1].Value.ToString());
+                    }
                 }
 
                 File.WriteAllLines(Path.Combine(pfad_datei_pfadangaben, name_datei_pfadangaben), inhalt.ToArray(), System.Text.Encoding.GetEncoding(1252));
@@ -554,6 +555,7 @@ namespace TelroVo.Toolbox.ExportToolbox
                     }
                 }
             }
+            f.Dispose();
         }
 
     }

@@ -170,8 +170,8 @@ namespace TelroVo.Toolbox.ExportToolbox
         }
         private void Datenabruf()
         {
-            // The wait cursor is set back to the default only at the end of this method; the early
-            // return below leaves it and the disabled controls as they are.
+            // The wait cursor is set back to the default at the end of this method, or before the
+            // early return below, which also unlocks the controls again.
             Cursor.Current = Cursors.WaitCursor;
 
             // DatenbankVerbindung bei SQL-Export herstellen
@@ -185,9 +185,8 @@ namespace TelroVo.Toolbox.ExportToolbox
 
             // LogAnzeige Infos Mandant
             tsStatusLblExportMandantNummer.Text = "Mandant " + faktoren.MandantNummer;
-            // Both dates come from the previous FaktorenErmitteln call, because faktoren is
-            // refreshed only further down, so the status bar can show the prior selection.
-            tsStatusLblExportMandantJahr.Text = faktoren.JahrVon.ToShortDateString() + "-" + faktoren.JahrBis.ToShortDateString();
+            // The selected year itself, because faktoren is refreshed only further down.
+            tsStatusLblExportMandantJahr.Text = Convert.ToString(Cbo_WirtschaftsJahr.SelectedItem);
 
             Txt_Sql_Datenbank.BackColor = System.Drawing.Color.Empty;
             Txt_Sql_Password.BackColor = System.Drawing.Color.Empty;
@@ -223,11 +222,16 @@ namespace TelroVo.Toolbox.ExportToolbox
             if (faktoren.OptExportSql)
             {
                 DtbSqlServer o_Sql = SqlConnector();
-                // A null Conn marks a failed connection attempt; returning here skips both the
-                // export and the cleanup at the end of the method.
+                // A null Conn marks a failed connection attempt; returning here skips the export,
+                // and the controls are unlocked so that the connection can be corrected.
                 if (o_Sql.Conn == null)
                 {
                     MessageBox.Show("Die übergabe an den SQL-Server wird abgebrochen", "SqlConnector", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    Grp_Formate_Export.Enabled = true;
+                    Grp_Mandantauswahl.Enabled = true;
+                    tsBtnDatenAbruf.Enabled = true;
+                    Gruppen_Freigeben();
+                    Cursor.Current = Cursors.Default;
                     return;
                 }
 

@@ -17,10 +17,9 @@ namespace TelroVo.Toolbox.ExportToolbox
         readonly Standard standard = new Standard();
         /// <summary>
         /// Registry.GetValue returns null when the key is missing and the given default ("") only
-        /// when the key exists without the value, so PathZmis can be null and the ToString call in
-        /// the constructor would then throw before the form is shown.
+        /// when the key exists without the value, so a missing key is taken as "" as well.
         /// </summary>
-        readonly object PathZmis = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "ZMIS", "");
+        readonly object PathZmis = Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "ZMIS", "") ?? "";
         /// <summary>
         /// The configuration folder is resolved relative to the application start path, so it moves
         /// with the installation directory.

@@ -59,15 +59,15 @@ namespace TelroVo.Toolbox.ExportToolbox
 			// Only null or empty is rejected; a name of spaces passes to Create_Database.
 			if (!String.IsNullOrEmpty(Txt_NeueDatenbank.Text))
 			{
-				// Set before the create call, so it keeps the name even if Create_Database throws;
-				// it stays null when the dialog is closed without creating.
-				_DboNew = Txt_NeueDatenbank.Text;
-
 				_DtbSqlServer.Dbo = Txt_NeueDatenbank.Text;
 				_DtbSqlServer.Server = _Server;
 				_DtbSqlServer.User = _User;
 				_DtbSqlServer.Password = _Password;
 				_DtbSqlServer.Create_Database();
+
+				// Set only after the create call has returned; it stays null when Create_Database
+				// throws or the dialog is closed without creating.
+				_DboNew = Txt_NeueDatenbank.Text;
 
 				// Reached only after Create_Database returns.
 				this.Close();

@@ -84,7 +84,7 @@ namespace TelroVo.Toolbox.ExportToolbox
                 Ausgabe.Standard ausgabe = new Ausgabe.Standard();
 
                 //Export to CSV files
-                string pathexporttoolbox = System.IO.Path.Combine(Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "ZMIS", "").ToString(), "Daten", "DesktopToolbox", "Exporttoolbox").ToString();
+                string pathexporttoolbox = System.IO.Path.Combine((Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "ZMIS", "") ?? "").ToString(), "Daten", "DesktopToolbox", "Exporttoolbox").ToString();
                
                 // This is the index of the oldest fiscal year to export, counted back from
                 // position 0 of the fiscal-year list. It is declared outside the client loop, so a
@@ -357,8 +357,8 @@ namespace TelroVo.Toolbox.ExportToolbox
                         else
                             s.PathExport = parameter.PathExportStandard;
 
-                        // Any exception aborts the rest of this client silently, and the loop
-                        // continues with the next client.
+                        // Any exception aborts the rest of this client; it is reported on the error
+                        // output with exit code 1, and the loop continues with the next client.
                         try
                         {
                             // This fills Liste_wirtschaftsjahreString for the current client. The
@@ -1214,6 +1214,8 @@ namespace TelroVo.Toolbox.ExportToolbox
 
                         catch 
                             (Exception ex){
+                            Console.Error.WriteLine("Mandant " + s.MandantNummer + ": Export abgebrochen. " + ex.Message);
+                            Environment.ExitCode = 1;
                         }
                         #endregion
                     }
@@ -1961,9 +1963,9 @@ namespace TelroVo.Toolbox.ExportToolbox
                                         s.ChkKost2 = false;
                                     }
                                    
-                                    // In this mode, staff master data is exported with year 0
-                                    // whether or not AutoPersonal is set.
-                                    if (wj == 0)
+                                    // Staff master data is exported once per client, with year 0,
+                                    // when AutoPersonal is set.
+                                    if (wj == 0 && parameter.AutoPersonal == true)
                                     {
                                         s.ChkPersonalstamm = true;
                                     }
@@ -2034,6 +2036,8 @@ namespace TelroVo.Toolbox.ExportToolbox
                         
                         catch (Exception ex)
                         {
+                            Console.Error.WriteLine("Mandant " + s.MandantNummer + ": Export abgebrochen. " + ex.Message);
+                            Environment.ExitCode = 1;
                         }
                     }
 

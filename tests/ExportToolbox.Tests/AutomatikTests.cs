@@ -18,9 +18,10 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
                 .GetMethod("Main", BindingFlags.NonPublic | BindingFlags.Static).Invoke(null, new object[] { args });
         }
 
-        // The settings as the window saves them: all clients, two fiscal years, account sheets of the
-        // ledger accounts and the client master, into pathExport or the SQL database dbo.
-        static void Einstellungen(string format, string pathExport, string dbo)
+        // The settings as the window saves them: all clients (or the one given), two fiscal years (or
+        // the option wj), account sheets of the ledger accounts and the client master, into
+        // pathExport or the SQL database dbo.
+        static void Einstellungen(string format, string pathExport, string dbo, string wj = "AutoWj1", string mandant = null)
         {
             Func<string, string> b64 = s => Convert.ToBase64String(Encoding.Default.GetBytes(s));
             string pfad = Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DesktopToolbox");
@@ -29,9 +30,9 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
                 "[Allgemein 2023_07]", "ExportCsv = " + (format == "csv"), "ExportTxt = False", "ExportSql = " + (format == "sql"),
                 "Encoding = 0", "DirektausgabeYes = False", "DirektausgabeNo = True", "",
                 "[Verbindungsdaten]", b64("sa"), b64("pw"), b64(Addison.Server), b64(dbo), b64("sa"), b64("pw"), "",
-                "[Automatik]", "AutoKblattSach.Checked = True", "AutoMandant.Checked = True", "AutoWj1.Checked = True",
-                "SQL_Delete_Yes.Checked = True", "Automatik_Mandanten_Alle.Checked = True", "Txt_AlterWjMax = 2015" }, Encoding.GetEncoding(1252));
-            File.WriteAllLines(Path.Combine(pfad, "export_automatik_mandanten.ini"), new string[0]);
+                "[Automatik]", "AutoKblattSach.Checked = True", "AutoMandant.Checked = True", wj + ".Checked = True",
+                "SQL_Delete_Yes.Checked = True", "Automatik_Mandanten_Alle.Checked = " + (mandant == null), "Txt_AlterWjMax = 2015" }, Encoding.GetEncoding(1252));
+            File.WriteAllLines(Path.Combine(pfad, "export_automatik_mandanten.ini"), mandant == null ? new string[0] : new[] { mandant });
             File.WriteAllLines(Path.Combine(pfad, "PfadangabenExportToolbox.ini"), new[] { "0;" + pathExport, "20;" + Path.Combine(pathExport, "zwanzig") });
         }
 
@@ -68,6 +69,36 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
                 // Client 10: 7 lines in 2023, 3 in 2024; client 20: 2 in 2023, 1 in 2024; each once.
                 Assert.Equal(13, anzahl("SELECT COUNT(*) FROM KontenblattSachkonten"));
                 Assert.Equal(2, anzahl("SELECT COUNT(*) FROM StammMandant"));
+            }
+        }
+
+        [Fact]
+        public void Auto_meldet_abgebrochene_Mandanten_und_exportiert_Personal_nur_wenn_gewaehlt()
+        {
+            TextWriter konsole = Console.Error;
+            try
+            {
+                // All clients, then the selection of client 10.
+                foreach (string mandant in new[] { null, "10" })
+                {
+                    string export = Path.Combine(Path.GetTempPath(), "auto" + Guid.NewGuid().ToString("N"));
+                    Einstellungen("csv", export, "", "AutoWj2", mandant);
+                    StringWriter fehler = new StringWriter();
+                    Console.SetError(fehler);
+                    Main("-auto");
+
+                    // The clients have two fiscal years, so the third aborts each after both were written.
+                    Assert.StartsWith("Mandant 10: Export abgebrochen.", fehler.ToString());
+                    Assert.Equal(1, Environment.ExitCode);
+                    Assert.True(File.Exists(Path.Combine(export, "KontenblattSachkonten_10_2023.csv")));
+                    Assert.Empty(Directory.GetFiles(export, "StammPersonal_*"));
+                    Environment.ExitCode = 0;
+                }
+            }
+            finally
+            {
+                Console.SetError(konsole);
+                Environment.ExitCode = 0;
             }
         }
 

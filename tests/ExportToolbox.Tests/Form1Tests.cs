@@ -43,7 +43,7 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
         static T Feld<T>(Form f, string name) => (T)f.GetType().GetField(name, BindingFlags.NonPublic | BindingFlags.Instance).GetValue(f);
         T Feld<T>(string name) => Feld<T>(form, name);
         void Klick(string knopf) => Feld<ToolStripItem>(knopf).PerformClick();
-        void Handler(string name, EventArgs e = null) => typeof(Form1).GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(form, new object[] { form, e ?? EventArgs.Empty });
+        void Handler(string name, EventArgs e = null, Form f = null) => (f ?? form).GetType().GetMethod(name, BindingFlags.NonPublic | BindingFlags.Instance).Invoke(f ?? form, new object[] { f ?? form, e ?? EventArgs.Empty });
 
         static IEnumerable<Control> Alle(Control c) => c.Controls.Cast<Control>().SelectMany(k => new[] { k }.Concat(Alle(k)));
 
@@ -160,6 +160,20 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
         }
 
         [Fact]
+        public void Datenabruf_ohne_Sql_Verbindung_gibt_die_Auswahl_wieder_frei()
+        {
+            Sql_Datenbank("Fehlt" + Guid.NewGuid().ToString("N").Substring(0, 8));
+            Mandant_waehlen();
+            Feld<RadioButton>("Opt_Export_Sql").Checked = true;
+            Feld<CheckBox>("Chk_Programm_Fibu").Checked = true;
+
+            Assert.Contains("Die übergabe an den SQL-Server wird abgebrochen", MitDialog(() => Klick("tsBtnDatenAbruf")));
+
+            Assert.True(Feld<GroupBox>("Grp_Mandantauswahl").Enabled && Feld<GroupBox>("Grp_Programme").Enabled && Feld<GroupBox>("Grp_Finanzbuchhaltung").Enabled);
+            Assert.True(Feld<ToolStripButton>("tsBtnDatenAbruf").Enabled);
+        }
+
+        [Fact]
         public void Neu_setzt_die_Auswahl_zurueck()
         {
             Mandant_waehlen();
@@ -183,6 +197,8 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
             Feld<TextBox>("Txt_Sql_Datenbank").Text = "Export";
             Feld<DataGridView>("dgvMandantenAutomatikExport").Rows.Add("10");
             Feld<DataGridView>("dgvPathMandantenExport").Rows.Add("10", ordner);
+            // A row without a path is left out; the others are saved.
+            Feld<DataGridView>("dgvPathMandantenExport").Rows.Add("20");
 
             Assert.Empty(MitDialog(() => Klick("tsBtnSafe")));
 
@@ -211,6 +227,35 @@ namespace TelroVo.Toolbox.ExportToolbox.Tests
             Assert.Empty(MitDialog(() => Handler("Btn_Opt_MandantLoadFile_Click"), Datei(datei)));
             Assert.Equal(new object[] { "10", "20" }, liste.Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => z.Cells[0].Value));
             Assert.Equal("Mandanten_Test.ini", Feld<TextBox>("Txt_Opt_MandantLoadFile").Text);
+        }
+
+        [Fact]
+        public void Administration_laedt_die_Mandantendatei_und_ersetzt_Pfade()
+        {
+            // The load dialog opens in Config below the current folder. The file dialogs of later
+            // tests start in the folder chosen last, so it is one that stays.
+            string config = Path.Combine(Einstellungen, "Config"), vorher = Directory.GetCurrentDirectory();
+            Directory.CreateDirectory(config);
+            File.WriteAllLines(Path.Combine(config, "Mand_Test.ini"), new[] { "10", "20" });
+            Directory.SetCurrentDirectory(Einstellungen);
+            try
+            {
+                using (Administration admin = new Administration(new Parameter()))
+                {
+                    Assert.Empty(MitDialog(() => Handler("btnMandantLoadFile_Click", null, admin), Datei(Path.Combine(config, "Mand_Test.ini"))));
+                    Assert.Equal(new object[] { "10", "20" }, Feld<DataGridView>(admin, "dgvMandantenAutomatikExport").Rows.Cast<DataGridViewRow>().Where(z => !z.IsNewRow).Select(z => z.Cells[0].Value));
+
+                    // An empty search text replaces nothing.
+                    DataGridView pfade = Feld<DataGridView>(admin, "dgvPathMandantenExport");
+                    pfade.Rows.Add("10", ordner);
+                    Handler("BtnReplace_Click", null, admin);
+                    Assert.Equal(ordner, pfade.Rows[0].Cells[1].Value);
+                }
+            }
+            finally
+            {
+                Directory.SetCurrentDirectory(vorher);
+            }
         }
 
         [Fact]
