@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.IO;
 using System.Windows.Forms;
@@ -164,10 +165,10 @@ namespace TelroVo.Toolbox.DatenKonverter
          dTP_Jahr_Bis.Format = DateTimePickerFormat.Short;
 
          // Both pickers default to the full previous calendar year, e.g. in 2024 from 01.01.2023
-         // to 31.12.2023. The string is parsed with the current culture, which assumes a day-first
-         // date format.
-         dTP_Jahr_Von.Value = Convert.ToDateTime("01." + "01." + (DateTime.Today.Year - 1));
-         dTP_Jahr_Bis.Value = Convert.ToDateTime("31." + "12." + (DateTime.Today.Year - 1));
+         // to 31.12.2023. The string is parsed in its own day-first format, whatever the current
+         // culture.
+         dTP_Jahr_Von.Value = DateTime.ParseExact("01." + "01." + (DateTime.Today.Year - 1), "dd.MM.yyyy", CultureInfo.InvariantCulture);
+         dTP_Jahr_Bis.Value = DateTime.ParseExact("31." + "12." + (DateTime.Today.Year - 1), "dd.MM.yyyy", CultureInfo.InvariantCulture);
          
          Lbl_Statiktik_FF1.Text = string.Empty;
          Lbl_Statiktik_FF2.Text = string.Empty;
@@ -345,10 +346,9 @@ namespace TelroVo.Toolbox.DatenKonverter
             comboBoxEdit_Skr_Skr_Standard.Properties.Items.Add(kontenrahmen.Skr.Replace("Frei", "0"));
          }
 
-         // At this point Ausgabe_WK still holds its constructor default (index 0, "ADDISON"), so
-         // the stored Datev logic index is applied here; the stored Ausgabeformat is only assigned
-         // a few lines below and does not influence this branch.
-         if (comboBoxEdit_Einstellungen_Ausgabe_WK.SelectedItem.ToString().ToLower() == "addison")
+         // Ausgabe_WK is only set to the stored Ausgabeformat a few lines below, so the branch reads
+         // the stored format itself (0 = "ADDISON"): only then the stored Datev logic index applies.
+         if (parameterImport.Ausgabeformat == 0)
          {
             Ts_BuKr_Cbx_Logik.SelectedIndex = parameterImport.Buchungskreis_Aufbereitung_Datev;
          }

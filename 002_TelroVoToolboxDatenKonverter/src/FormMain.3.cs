@@ -441,6 +441,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                 MessageBox.Show("Es wird der Standardpfad gesetzt.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
                 bar_Txt_Path_Import.EditValue = Environment.GetFolderPath(Environment.SpecialFolder.Personal);
             }
+            dlg.Dispose();
 
             // The tooltip repeats the full path, since long paths do not fit in the bar edit; the
             // fixed width is switched off and the maximum widened to 1000 so the path is not cut

@@ -102,6 +102,7 @@ namespace TelroVo.Toolbox.DatenKonverter
 				// no further setup runs here.
 				Form_Manuell alt = new Form_Manuell(thirdPartyProvidersImport, faktoren, parameterImport);
 				alt.ShowDialog();
+				alt.Dispose();
 				Neuer_Import();
 				return;
 			}

@@ -51,11 +51,10 @@ namespace TelroVo.Toolbox.DatenKonverter
 
             faktoren.Alt_Skr_Laenge_Sachkonten = Convert.ToInt64(comboBoxEdit_Mandant_Laenge_Sachkonten.EditValue);
             faktoren.Alt_Skr_Laenge_Personenkonten = Convert.ToInt64(comboBoxEdit_Mandant_Laenge_Personen.EditValue);
-            // FirstOrDefault returns null on an empty client list, so this line and the other
-            // direct reads of the first client throw before the Count check further down is
-            // reached.
-            faktoren.Alt_Skr_Laenge_Debitoren = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault().Laenge_Debitoren_Max;
-            faktoren.Alt_Skr_Laenge_Kreditoren = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault().Laenge_Kreditoren_Max;
+            // FirstOrDefault returns null on an empty client list; this line and the other reads
+            // of the first client then give null, and the provider name keeps the import's.
+            faktoren.Alt_Skr_Laenge_Debitoren = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault()?.Laenge_Debitoren_Max;
+            faktoren.Alt_Skr_Laenge_Kreditoren = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault()?.Laenge_Kreditoren_Max;
 
             // The advisor number is only read when at least one client master record exists;
             // otherwise it keeps the value carried over from the previous factors.
@@ -135,13 +134,17 @@ namespace TelroVo.Toolbox.DatenKonverter
                 faktoren.FreieFelderUebernehmen = 0;
             }
 
-            faktoren.GdpduVersion = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault().GdpduVersion;
+            faktoren.GdpduVersion = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault()?.GdpduVersion;
 
-            // The chart change flag is only ever set to true here, never back to false; a value
-            // carried over from the previous factors stays when no redirections exist.
+            // The chart change flag follows the current redirections, so a value carried over from
+            // the previous factors does not stay when none exist.
             if (Kontenrahmen_Alt.dictKrUmleitung.Count > 0)
             {
                 faktoren.KrWechselAktiv = true;
+            }
+            else
+            {
+                faktoren.KrWechselAktiv = false;
             }
 
             faktoren.Mandant_Nummer_Alt = textEdit_Mandant_Nummer_Alt.Text;
@@ -299,9 +302,9 @@ namespace TelroVo.Toolbox.DatenKonverter
             {
                 // With a prefix placed in front, one of the added digits is taken by the prefix,
                 // so the number itself is scaled one place less. Example: old length 5, new length
-                // 7 gives 100 before the prefix and 10 after it. Integer division turns a
-                // multiplier of 1 into 0.
-                faktoren.Multiplikator_Personenkonten = multiplikator_personenkonten / 10;
+                // 7 gives 100 before the prefix and 10 after it. A multiplier of 1 (equal lengths)
+                // stays 1, so the number is kept as it is.
+                faktoren.Multiplikator_Personenkonten = Math.Max(multiplikator_personenkonten / 10, 1);
             }
             #endregion Multiplikator_Personenkonten
 
@@ -315,7 +318,7 @@ namespace TelroVo.Toolbox.DatenKonverter
 
             // ToLower uses the current culture, so the comparison text for the provider name can
             // differ on systems with special casing rules.
-            faktoren.ProviderName = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault().Provider.ToLower();
+            faktoren.ProviderName = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault()?.Provider.ToLower() ?? faktoren.ProviderName;
 
             faktoren.Skr_Alt = comboBoxEdit_Mandant_Skr_Alt.EditValue.ToString();
             faktoren.Skr_Neu = comboBoxEdit_Skr_Skr_Standard.EditValue.ToString();
@@ -363,7 +366,7 @@ namespace TelroVo.Toolbox.DatenKonverter
             #endregion Zu importierende Buchungsstapel
 
             faktoren.Vorab_Pruefung_Erledigt = true;
-            faktoren.Wj_Id = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault().WjId;
+            faktoren.Wj_Id = thirdPartyProvidersImport.ListeStammMandanten.FirstOrDefault()?.WjId;
             // The fiscal year bounds are stored as short date strings in the current culture, so
             // any code parsing them back must use the same culture.
             faktoren.Wj_Beginn = dTP_Jahr_Von.Value.ToShortDateString();

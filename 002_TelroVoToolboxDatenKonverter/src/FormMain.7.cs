@@ -207,6 +207,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                     // The dialog receives faktoren and blocks until closed; Abbruch is tested only
                     // after it returns.
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (ThirdPartyProvidersImport.Liste_Hinweis_Konten_Buchungen.Count > 0 |
                          ThirdPartyProvidersImport.Liste_Hinweis_Konten_Kontenplan.Count > 0 |
@@ -230,6 +231,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                     //580 Neue Kontenschlüsselumleitung und Informationsblatt einfügen
                     Form_Information_Konvertierung frm = new Form_Information_Konvertierung(faktoren, Kontenrahmen_Alt, thirdPartyProvidersImport);
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
             else
@@ -258,6 +260,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                     //580 Neue Kontenschlüsselumleitung und Informationsblatt einfügen
                     Form_Information_Konvertierung frm = new Form_Information_Konvertierung(faktoren, Kontenrahmen_Alt, thirdPartyProvidersImport);
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
                 else if (ThirdPartyProvidersImport.Liste_Hinweis_Konten_Buchungen.Count > 0 |
                     ThirdPartyProvidersImport.Liste_Hinweis_Konten_Kontenplan.Count > 0 |
@@ -278,6 +281,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                     //580 Neue Kontenschlüsselumleitung und Informationsblatt einfügen
                     Form_Information_Konvertierung frm = new Form_Information_Konvertierung(faktoren, Kontenrahmen_Alt, thirdPartyProvidersImport);
                     frm.ShowDialog();
+                    frm.Dispose();
                 }
             }
 

@@ -307,6 +307,8 @@ namespace TelroVo.Toolbox.DatenKonverter
 						{
 							this.Tp_Kontenrahmen_Kost.PageVisible = true;
 							this.Tp_Kontenrahmen_Ssl.PageVisible = true;
+							this.Tp_Kontenrahmen_BuKr.PageVisible = true;
+							faktoren.Buchungskreise = true;
 
 							// Leaving "akte-sbs" restores the DATEV defaults and unlocks
 							// preparation again; other providers keep their current settings.

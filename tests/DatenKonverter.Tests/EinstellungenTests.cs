@@ -52,5 +52,38 @@ namespace TelroVo.Toolbox.DatenKonverter.Tests
                 Assert.Equal(1, Feld<ToolStripComboBox>(zweites, "Ts_BuKr_Cbx_Logik").SelectedIndex);
             }
         }
+
+        // The default fiscal year is parsed in its own day-first format, so the window opens under any culture.
+        [Fact]
+        public void Das_Fenster_oeffnet_auch_unter_einer_Kultur_mit_dem_Monat_zuerst()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("en-US");
+            try
+            {
+                using (FormMain form = new FormMain())
+                {
+                    Assert.Equal(new DateTime(DateTime.Today.Year - 1, 12, 31), Feld<DateTimePicker>(form, "dTP_Jahr_Bis").Value);
+                }
+            }
+            finally
+            {
+                Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            }
+        }
+
+        // With AKTE-SBS as the output the booking-circle logic starts reversed, whatever is stored for Datev.
+        [Fact]
+        public void Mit_AKTE_SBS_beginnt_die_Buchungskreislogik_umgekehrt()
+        {
+            Thread.CurrentThread.CurrentCulture = new CultureInfo("de-DE");
+            string pfad = Directory.CreateDirectory(Path.Combine(Environment.GetFolderPath(Environment.SpecialFolder.Personal), "DesktopToolbox")).FullName;
+            File.WriteAllLines(Path.Combine(pfad, "datenkonverter.ini"), new[] { "[Einstellungen 202303]", "0", "0", "0" });
+
+            using (FormMain form = new FormMain("akte"))
+            {
+                Assert.Equal(1, Feld<ComboBoxEdit>(form, "comboBoxEdit_Einstellungen_Ausgabe_WK").SelectedIndex);
+                Assert.Equal(1, Feld<ToolStripComboBox>(form, "Ts_BuKr_Cbx_Logik").SelectedIndex);
+            }
+        }
     }
 }

@@ -68,6 +68,39 @@ namespace TelroVo.Toolbox.DatenKonverter.Tests
             }
         }
 
+        // Back from AKTE-SBS to ADDISON, a Datev client's booking circles are redirected again (1 into 0).
+        [Fact]
+        public void Zurueck_zu_ADDISON_leitet_die_Buchungskreise_wieder_um()
+        {
+            string export = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (new Dialoge())
+            using (FormMain form = Importieren("Datev", export, 0))
+            {
+                Fenster.Feld<ComboBoxEdit>(form, "comboBoxEdit_Einstellungen_Ausgabe_WK").SelectedIndex = 1;
+                Fenster.Feld<ComboBoxEdit>(form, "comboBoxEdit_Einstellungen_Ausgabe_WK").SelectedIndex = 0;
+                Fenster.Aufruf(form, "bar_Btn_Convert_ItemClick", form, null);
+
+                Assert.True(Fenster.Feld<DevExpress.XtraTab.XtraTabPage>(form, "Tp_Kontenrahmen_BuKr").PageVisible);
+                Assert.Equal("2", Fenster.Feld<LabelControl>(form, "Lbl_Statistik_Stamm_BuKr_Neu").Text);
+            }
+        }
+
+        // "Voranstellen" makes the new personal accounts 6 long, the old ones are set to 6 too: the number stays behind the prefix.
+        [Fact]
+        public void Praefix_voranstellen_bei_gleicher_Laenge_behaelt_die_Nummer()
+        {
+            string export = Path.Combine(Path.GetTempPath(), Path.GetRandomFileName());
+            using (new Dialoge())
+            using (FormMain form = Importieren("Andere", export, 0))
+            {
+                Fenster.Feld<CheckEdit>(form, "checkEdit_Personen_Voranstellen").Checked = true;
+                Fenster.Feld<ComboBoxEdit>(form, "comboBoxEdit_Mandant_Laenge_Personen").SelectedIndex = 1;
+                Fenster.Aufruf(form, "bar_Btn_Convert_ItemClick", form, null);
+
+                Assert.Equal("110000", Zeile(Path.Combine(export, "300", "01012023", "Debitoren.csv"), "AltKonto", "10000")["KONTO"]);
+            }
+        }
+
         // "Aufteilen": a posting file per month of the fiscal year with postings (two in January, one in February).
         [Fact]
         public void Dateien_monatlich_aufteilen_schreibt_die_Buchungen_je_Monat()
