@@ -77,7 +77,7 @@ namespace TelroVo.Toolbox.Common.Parameter
                 }
             }
 
-            // Analyse_Provider (FormMain.5.cs) maps each SKR number to its position in this list, so Kontenrahmen.csv
+            // Analyse_Provider (FormMain.Analyse.cs) maps each SKR number to its position in this list, so Kontenrahmen.csv
             // lists them in this order: Frei (shown as 0), 3, 4, 13, 45, 49, 51, 520, 521, 580, 581, 585, 586.
             ListeKontenrahmen.Clear();
             ListeKontenrahmen.AddRange(Kontenrahmen.Einlesen());
