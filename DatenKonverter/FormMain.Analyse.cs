@@ -5,7 +5,7 @@ using System.Linq;
 using System.Windows.Forms;
 using DevExpress.XtraEditors;
 using TelroVo.Toolbox.Common.Parameter;
-using TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders;
+using TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders;
 
 namespace TelroVo.Toolbox.DatenKonverter
 {

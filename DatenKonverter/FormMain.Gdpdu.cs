@@ -5,10 +5,10 @@ using System.ComponentModel;
 using System.IO;
 using System.Linq;
 using System.Windows.Forms;
-using TelroVo.Toolbox.Datenkonverter;
+using TelroVo.Toolbox.DatenKonverter;
 using DevExpress.XtraBars;
 using TelroVo.Toolbox.Common.Parameter;
-using TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders;
+using TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders;
 // ReSharper disable LocalizableElement
 
 // ReSharper disable LocalisableElement

@@ -4,7 +4,7 @@ using System.Windows.Forms;
 using DevExpress.Utils;
 using DevExpress.XtraEditors;
 using DevExpress.XtraGrid.Columns;
-using TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders;
+using TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders;
 
 namespace TelroVo.Toolbox.DatenKonverter
 {

@@ -10,7 +10,7 @@ using DevExpress.XtraEditors;
 using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using TelroVo.Toolbox.Common.Parameter;
-using TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders;
+using TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders;
 using DevExpress.Utils;
 
 namespace TelroVo.Toolbox.DatenKonverter

@@ -14,7 +14,7 @@ using DevExpress.XtraEditors.Controls;
 using DevExpress.XtraEditors.Repository;
 using DevExpress.XtraGrid.Columns;
 using TelroVo.Toolbox.Common.Parameter;
-using TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders;
+using TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders;
 using DevExpress.XtraEditors.Mask;
 
 namespace TelroVo.Toolbox.DatenKonverter

@@ -1,6 +1,6 @@
 using System;
 
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// A posting. Its members are the grid columns Init_GridControl_Buchungen names.

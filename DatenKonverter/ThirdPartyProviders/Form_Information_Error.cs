@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Linq;
 using TelroVo.Toolbox.Common.Parameter;
 
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// The accounts the redirection pre-check found (Kontenrahmen.list_Umleitung_Vorabpruefung).

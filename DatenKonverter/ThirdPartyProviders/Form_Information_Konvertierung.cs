@@ -4,7 +4,7 @@ using System.Linq;
 using System.Windows.Forms;
 using TelroVo.Toolbox.Common.Parameter;
 
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// The redirected and hinted accounts and the missing tax keys of a conversion, before the files are

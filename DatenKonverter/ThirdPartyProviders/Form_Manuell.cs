@@ -2,7 +2,7 @@ using System.Drawing;
 using System.Windows.Forms;
 using TelroVo.Toolbox.Common.Parameter;
 
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// The manual choice of the source system, where FindThirdPartyProvider cannot tell it. OK reads the folder

@@ -8,7 +8,7 @@ using System.Text;
 using System.Xml;
 using System.Xml.Linq;
 
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// The GDPdU description of an export folder (index.xml): DataSet with Version, DataSupplier and the Media

@@ -1,4 +1,4 @@
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// An account the conversion reports as a hint.

@@ -1,4 +1,4 @@
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// A recognised source system: its name and the defaults Set_Controls_Provider gives the window.

@@ -1,4 +1,4 @@
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// One client's master data; FormMain reads the first of ListeStammMandanten. Its members are the grid columns Init_GridControl_Mandant names.

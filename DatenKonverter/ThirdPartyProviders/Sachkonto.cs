@@ -1,4 +1,4 @@
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// A general ledger account. Its members are the grid columns Init_GridControl_Sachkonten names.

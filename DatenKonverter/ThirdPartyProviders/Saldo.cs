@@ -1,4 +1,4 @@
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// An account's balances, opening and per period. Its members are the grid columns Init_GridControl_Saldenliste_Sachkonten names.

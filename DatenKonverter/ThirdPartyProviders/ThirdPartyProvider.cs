@@ -1,4 +1,4 @@
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// What a source system supports, as Set_Controls_Provider applies it to the window. These are the

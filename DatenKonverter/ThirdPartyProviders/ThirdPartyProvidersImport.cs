@@ -7,7 +7,7 @@ using System.Linq;
 using System.Text;
 using TelroVo.Toolbox.Common.Parameter;
 
-namespace TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders
+namespace TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders
 {
     /// <summary>
     /// Reads a GDPdU export of another provider into the lists the grids show and writes the converted files.

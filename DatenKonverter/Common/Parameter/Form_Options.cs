@@ -1,6 +1,6 @@
 using System.Drawing;
 using System.Windows.Forms;
-using TelroVo.Toolbox.Datenkonverter.ThirdPartyProviders;
+using TelroVo.Toolbox.DatenKonverter.ThirdPartyProviders;
 
 namespace TelroVo.Toolbox.Common.Parameter
 {
