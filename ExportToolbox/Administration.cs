@@ -342,7 +342,6 @@ namespace TelroVo.Toolbox.ExportToolbox
         private void SqlServerConnect()
         {
             DtbSqlServer cls = new DtbSqlServer();
-            Parameter porta = new Parameter();
 
             Cursor.Current = Cursors.WaitCursor;
 
@@ -377,7 +376,6 @@ namespace TelroVo.Toolbox.ExportToolbox
         private void SqlNeueDatenbank()
         {
             DtbSqlServer cls = new DtbSqlServer();
-            Parameter porta = new Parameter();
 
             Cursor.Current = Cursors.WaitCursor;
 
