@@ -447,7 +447,7 @@ namespace TelroVo.Toolbox.DatenKonverter
 
                     // Hier wird geprüft ob der Sachkontenlänge größer der Personenkontenlänge ist.
                     // Die neue Personenkontenlänge muss mindesten so groß sein wie die Sachkontenlänge
-                    if (Convert.ToInt32(comboBoxEdit_Skr_Laenge_Personen.SelectedIndex) <= Convert.ToInt32(comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex))
+                    if (comboBoxEdit_Skr_Laenge_Personen.SelectedIndex <= comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex)
                     {
                         // The comparison is on indexes, not lengths. With lists laid out like the
                         // source ones (ledger index = length − 4, personal index = length − 5),

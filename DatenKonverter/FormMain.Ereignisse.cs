@@ -696,7 +696,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                 // the same ascending order. Example: general ledger index 2 and person index 1
                 // result in person index 2. Person accounts are never shorter than general ledger
                 // accounts.
-                if (Convert.ToInt32(comboBoxEdit_Skr_Laenge_Personen.SelectedIndex) <= Convert.ToInt32(comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex))
+                if (comboBoxEdit_Skr_Laenge_Personen.SelectedIndex <= comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex)
                 {
                     comboBoxEdit_Skr_Laenge_Personen.SelectedIndex = comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex;
                 }

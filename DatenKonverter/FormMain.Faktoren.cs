@@ -102,7 +102,7 @@ namespace TelroVo.Toolbox.DatenKonverter
                 faktoren.Dokumente_Aufbereiten = false;
             }
 
-            faktoren.Dokumente_Bewegen = Convert.ToInt32(comboBoxEdit_Dokumente_Bewegen.SelectedIndex);
+            faktoren.Dokumente_Bewegen = comboBoxEdit_Dokumente_Bewegen.SelectedIndex;
             faktoren.Dateien_Monatlich = comboBoxEdit_Dateien_Monatlich.SelectedIndex == 0;          // Aufteilen
 
             // Only the first two storage options are mapped; other indices leave the three storage

@@ -322,7 +322,6 @@ namespace TelroVo.Toolbox.DatenKonverter
          parameterImport.SetUmgebung(Umgebung);
          parameterImport.Set_Values();
 
-         Skr model = new Skr();
          List<Skr> skrs = new List<Skr>();
          // The skrs list is built but not bound to any control in this method.
          skrs.Add(new Skr() { SKR = 0, Bezeichnung = "Leer" });
@@ -362,9 +361,9 @@ namespace TelroVo.Toolbox.DatenKonverter
          comboBoxEdit_Mandant_Skr_Alt.SelectedIndex = 0;
          comboBoxEdit_Skr_Skr_Standard.SelectedIndex = comboBoxEdit_Mandant_Skr_Alt.SelectedIndex;
          comboBoxEdit_Dokumente_Bewegen.SelectedIndex = parameterImport.DokumenteBewegen;
-         // Ausgabeformat is converted to an index into the two entries "ADDISON" and "AKTE-SBS",
+         // Ausgabeformat is the index of one of the two entries "ADDISON" and "AKTE-SBS",
          // so only 0 or 1 are valid values.
-         comboBoxEdit_Einstellungen_Ausgabe_WK.SelectedIndex = Convert.ToInt32(parameterImport.Ausgabeformat);
+         comboBoxEdit_Einstellungen_Ausgabe_WK.SelectedIndex = parameterImport.Ausgabeformat;
          // Saving is forced to "Automatisch" on every start, so the save button always begins
          // disabled regardless of stored settings.
          comboBoxEdit_Einstellungen_Speichern.SelectedIndex = 0;

@@ -297,7 +297,6 @@ namespace TelroVo.Toolbox.DatenKonverter
                     // Dictionary reseten
                     faktoren.Dict_Buchungskreise_Umleitung = new SortedDictionary<string, int>();
 
-                    List<string> edit_List = new List<string>();
                     //Datei einlesen
                     List<string> lines = System.IO.File.ReadAllLines(fi.FullName, Encoding.Default).ToList();
 

@@ -186,7 +186,7 @@ namespace TelroVo.Toolbox.DatenKonverter
 				// Personal accounts may not be shorter than general ledger accounts; the label
 				// turns red and the index is pushed back up, which raises this handler once more
 				// and resets the colour.
-				if (Convert.ToInt32(this.comboBoxEdit_Skr_Laenge_Personen.SelectedIndex) < Convert.ToInt32(this.comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex))
+				if (this.comboBoxEdit_Skr_Laenge_Personen.SelectedIndex < this.comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex)
 				{
 					Lbl_Neu_Skr_Laenge_Personen.ForeColor = System.Drawing.Color.Red;
 					this.comboBoxEdit_Skr_Laenge_Personen.SelectedIndex = this.comboBoxEdit_Skr_Laenge_Sachkonten.SelectedIndex;
