@@ -546,7 +546,7 @@ namespace TelroVo.Toolbox.ExportToolbox
                 if (!Directory.Exists(this.tsTxtPathExport.Text))
                 {
                     MessageBox.Show("Ordner nicht gefunden. Es wird der Standardpfad gesetzt.", "Hinweis", MessageBoxButtons.OK, MessageBoxIcon.Information);
-                    string PathZMIS = Path.Combine(PathZmis.ToString(), "Daten", "DesktopToolbox", "Exporttoolbox").ToString();
+                    string PathZMIS = Path.Combine(PathZmis.ToString(), "Daten", "DesktopToolbox", "Exporttoolbox");
                     if (!string.IsNullOrEmpty(PathZMIS))
                     {
                         // The default path is only shown in the field and is not stored through

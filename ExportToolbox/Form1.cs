@@ -354,7 +354,7 @@ namespace TelroVo.Toolbox.ExportToolbox
             // The default export folder is built below the ZMIS destination read from the
             // registry; with an empty registry value Path.Combine yields a path relative to the
             // current working directory.
-            string pathExportStandard = Path.Combine(PathZmis.ToString(), "Daten", "DesktopToolbox", "Exporttoolbox").ToString();
+            string pathExportStandard = Path.Combine(PathZmis.ToString(), "Daten", "DesktopToolbox", "Exporttoolbox");
             // Parameters are loaded before the export path box is filled, because a stored
             // PathExportStandard takes precedence over the registry-derived default computed just
             // above.

@@ -84,7 +84,7 @@ namespace TelroVo.Toolbox.ExportToolbox
                 Ausgabe.Standard ausgabe = new Ausgabe.Standard();
 
                 //Export to CSV files
-                string pathexporttoolbox = System.IO.Path.Combine((Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "ZMIS", "") ?? "").ToString(), "Daten", "DesktopToolbox", "Exporttoolbox").ToString();
+                string pathexporttoolbox = System.IO.Path.Combine((Microsoft.Win32.Registry.GetValue(@"HKEY_LOCAL_MACHINE\SOFTWARE\WOW6432Node\ADDISON\Setup\Destinations", "ZMIS", "") ?? "").ToString(), "Daten", "DesktopToolbox", "Exporttoolbox");
                
                 // This is the index of the oldest fiscal year to export, counted back from
                 // position 0 of the fiscal-year list. It is declared outside the client loop, so a
